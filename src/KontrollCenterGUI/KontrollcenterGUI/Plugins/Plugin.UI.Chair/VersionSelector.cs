@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Agda.AgdaPS.Server.Configuration.RemotingSettings;
+using Cydemex.CydemexPS.Server.Configuration.RemotingSettings;
 using System.Diagnostics;
 using System.Linq;
 

@@ -9,6 +9,7 @@ namespace Plugin.UI.RemoteSetup
     using System.Windows.Forms;
     using Plugin.UI.Alias;
     using Cydemex.CydemexPS.Validation;
+    using RemotingVersion = Cydemex.CydemexPS.Server.Configuration.RemotingSettings.RemotingSettings.RemotingVersion;
     
     
     /// <summary>
