@@ -327,6 +327,7 @@ namespace Plugin.UI.RemoteSetup
                     {
                         if (MessageBox.Show(string.Format("Vill du aktivera fjärranslutning för {0}", RemotingSettingClientManagement.AktivtSystem), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
+                            RemotingSettingClientManagement.CurrentLoadedRemoteSettings.AppendDefaultRemoteServerSetting();
                             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
                             ReloadConnetorManager();
                         }

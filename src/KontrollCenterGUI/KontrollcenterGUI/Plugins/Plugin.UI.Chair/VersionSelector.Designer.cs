@@ -100,6 +100,7 @@ namespace Plugin.UI.RemotingSetup
             this.tbVersion.Name = "tbVersion";
             this.tbVersion.Size = new System.Drawing.Size(192, 20);
             this.tbVersion.TabIndex = 4;
+            this.tbVersion.KeyUp += new System.Windows.Forms.KeyEventHandler(tbVersionnummer_KeyUp);
             // 
             // buNewVersion
             // 
