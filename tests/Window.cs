@@ -108,6 +108,7 @@ namespace Plugin.UI.Chair.Tests
         public static readonly Action<Form> Ok = dialog => dialog.DialogResult = DialogResult.OK;
         public static readonly Action<Form> Yes = dialog => dialog.DialogResult = DialogResult.Yes;
         public static readonly Action<Form> No = dialog => dialog.DialogResult = DialogResult.No;
+        static readonly Action<Form> Cancel = dialog => dialog.DialogResult = DialogResult.Cancel;
 
         readonly Queue<Action<Form>> answers;
         readonly List<Form> answered = new List<Form>();
@@ -126,18 +127,20 @@ namespace Plugin.UI.Chair.Tests
                 answered.Add(dialog);
                 FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Texts.Add(message == null ? dialog.Text : (string)message.GetValue(dialog));
-                try
+                Action<Form> answer = this.answers.Count > 0 ? this.answers.Dequeue() : Cancel;
+                // Answered from the message queue, so that the timer goes on answering the dialogs that this answer opens.
+                dialog.BeginInvoke((MethodInvoker)delegate
                 {
-                    if (this.answers.Count > 0)
-                        this.answers.Dequeue()(dialog);
-                    else
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
                         dialog.DialogResult = DialogResult.Cancel;
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                    dialog.DialogResult = DialogResult.Cancel;
-                }
+                    }
+                });
             };
             timer.Start();
         }

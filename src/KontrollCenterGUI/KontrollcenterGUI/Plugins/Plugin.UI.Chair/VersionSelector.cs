@@ -323,6 +323,8 @@ namespace Plugin.UI.RemotingSetup
             if (tbInformationNamn.Text.Equals(string.Empty))
             {
                 MessageBox.Show("Måste namnsättas");
+                buSave.DialogResult = DialogResult.None;
+                DialogResult = DialogResult.None;
                 return;
             }
             if(!PriorityIsValid() )
