@@ -84,15 +84,15 @@ namespace Plugin.UI.Chair.Tests
             Given(new[] { "A", "1.*", "alfa" }, new[] { "B", "2.*", "beta" });
             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList[1].DependentBinPath.Priority = 3;
             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
-            var results = new List<DialogResult>();
+            bool closed = false;
 
             var texts = Configure(dialog =>
             {
+                dialog.FormClosing += delegate { closed = true; };
                 Action<string, string, string> refused = (box, text, valid) =>
                 {
                     Get<TextBox>(dialog, box).Text = text;
                     Click(dialog, "buSave");
-                    results.Add(dialog.DialogResult);
                     Get<TextBox>(dialog, box).Text = valid;
                 };
                 refused("tbInformationNamn", "", "A");
@@ -100,34 +100,34 @@ namespace Plugin.UI.Chair.Tests
                 refused("tbPriority", "x", "0");
                 refused("tbHostheader", "[", "*");
                 refused("tbMaskinnamn", "[", "*");
+                Assert.False(closed);
                 Click(dialog, "buCancel");
             });
 
             Assert.Equal(new[] { "Måste namnsättas", "Angiven prioritet finns redan.", "Angiven prioritet är inte giltig.",
                 "Felaktigt reguljärtuttryck i hostheader.", "Felaktigt reguljärtuttryck i maskinnamn." }, texts.GetRange(1, 5));
-            Assert.All(results, result => Assert.Equal(DialogResult.None, result));
             Assert.Equal(new[] { "A 1.*: alfa", "B 2.*: beta" }, Stored());
         }
 
         [Fact]
         public void NewClusterLikeAnExistingOne_IsSavedOnlyWhenConfirmed()
         {
-            var results = new List<DialogResult>();
+            bool closed = false;
             var texts = Configure(new Action<Form>(dialog =>
             {
+                dialog.FormClosing += delegate { closed = true; };
                 Click(dialog, "buNew");
                 Get<TextBox>(dialog, "tbInformationNamn").Text = "Kopia";
                 Get<TextBox>(dialog, "tbHostheader").Text = "*";
                 Get<TextBox>(dialog, "tbMaskinnamn").Text = "*";
                 TypeVersion(dialog, "*");
                 Click(dialog, "buSave");
-                results.Add(dialog.DialogResult);
+                Assert.False(closed);
                 Click(dialog, "buSave");
             }), Dialogs.No, Dialogs.Yes);
 
             Assert.Equal(new[] { "Klusterkonfiguration", "Det nyuppsatta klustret har samma inställningar som ett tidigare, är det avsiktligt tryck Ja för att spara.",
                 "Det nyuppsatta klustret har samma inställningar som ett tidigare, är det avsiktligt tryck Ja för att spara." }, texts);
-            Assert.Equal(DialogResult.None, Assert.Single(results));
             Assert.Equal(new[] { "*: localhost", "Kopia *: localhost" }, Stored());
         }
 

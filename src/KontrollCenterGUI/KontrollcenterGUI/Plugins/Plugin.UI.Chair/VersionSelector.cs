@@ -41,7 +41,6 @@ namespace Plugin.UI.RemotingSetup
             this.MaximumSize = new System.Drawing.Size(this.Width, this.Height);
             this.MinimumSize = new System.Drawing.Size(this.Width, this.Height);
 
-            buSave.DialogResult = DialogResult.OK;
             buCancel.DialogResult = DialogResult.Cancel;
             EnableVersionGroupbox(false);
             FillSystem();
@@ -323,8 +322,6 @@ namespace Plugin.UI.RemotingSetup
             if (tbInformationNamn.Text.Equals(string.Empty))
             {
                 MessageBox.Show("Måste namnsättas");
-                buSave.DialogResult = DialogResult.None;
-                DialogResult = DialogResult.None;
                 return;
             }
             if(!PriorityIsValid() )
