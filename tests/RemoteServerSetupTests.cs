@@ -33,6 +33,7 @@ namespace Plugin.UI.Chair.Tests
             Assert.Equal(new[] { "*: localhost" }, Stored());
             Assert.Equal("*", Get<ComboBox>(window, "comboBoxDependentBinPath").Text);
             Assert.Equal(new[] { "localhost" }, Shown(window));
+            Assert.False(Get<Button>(window, "buttonSave").Enabled);
             Assert.Contains("AliasUI.ReloadConnectionManager(False)", AliasOutput.ToString());
         }
 
