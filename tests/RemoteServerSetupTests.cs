@@ -59,6 +59,19 @@ namespace Plugin.UI.Chair.Tests
         }
 
         [Fact]
+        public void Save_WithNoClusterSelected_StoresTheGeneralServersShown()
+        {
+            Given(new[] { "A", "", "alfa" }, new[] { "", "*", "localhost" });
+            var window = Start();
+            Assert.Equal(-1, Get<ComboBox>(window, "comboBoxDependentBinPath").SelectedIndex);
+            Edit(window, 0, "127.0.0.1");
+
+            Click(window, "buttonSave");
+
+            Assert.Equal(new[] { "A: alfa", "*: 127.0.0.1" }, Stored());
+        }
+
+        [Fact]
         public void Save_WithAServerThatIsNotAHostName_ThrowsAndStoresNothing()
         {
             var window = Start();
@@ -175,6 +188,18 @@ namespace Plugin.UI.Chair.Tests
             Assert.False(File.Exists("RemotingSettings.Produktion.xml"));
             Assert.True(Get<Button>(window, "buttonActivateRemoting").Enabled);
             Assert.False(Get<Control>(window, "remoteServerEditor1").Visible);
+        }
+
+        [Fact]
+        public void RemovingTheLastServerWithNoClusterSelected_RemovesTheGeneralCluster()
+        {
+            Given(new[] { "A", "", "alfa" }, new[] { "", "*", "localhost" });
+            var window = Start();
+
+            using (new Dialogs(Dialogs.Ok))
+                Click(Get<RemoteServerEditor>(window, "remoteServerEditor1"), "buRemove");
+
+            Assert.Equal(new[] { "A: alfa" }, Stored());
         }
 
         /// <summary>

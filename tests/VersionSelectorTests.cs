@@ -149,6 +149,22 @@ namespace Plugin.UI.Chair.Tests
         }
 
         [Fact]
+        public void WithNoClusterSelected_OpensEmptyAndStoresTheCluster()
+        {
+            Given(new[] { "A", "", "alfa" }, new[] { "", "*", "localhost" });
+            Configure(dialog =>
+            {
+                Assert.Equal("", Get<TextBox>(dialog, "tbInformationNamn").Text);
+                Get<TextBox>(dialog, "tbInformationNamn").Text = "Nytt";
+                TypeVersion(dialog, "4.*");
+                Click(dialog, "buSave");
+            });
+
+            RemotingSettingClientManagement.ReloadConfiguration();
+            Assert.Equal(new[] { "A", "*", "Nytt 4.*" }, RemotingSettingClientManagement.GetDependentBinPaths().Select(c => c.ToString()));
+        }
+
+        [Fact]
         public void Cancel_ClosesAndStoresNothing()
         {
             Configure(dialog =>

@@ -90,14 +90,14 @@ namespace Plugin.UI.RemoteSetup
             Cydemex.CydemexPS.Server.Configuration.RemotingSettings.RemoteServer[] remoteServer = remoteServerEditor1.GetData();
             if (ValidateRemoteServer(remoteServer))
             {
-                RemotingVersion remotingVersion = null;
+                RemotingVersion remotingVersion = new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General);
                 if (comboBoxDependentBinPath.SelectedItem != null)
                 {
                     remotingVersion = (RemotingVersion)comboBoxDependentBinPath.SelectedItem;
-                    RemotingSettingClientManagement.GetRemoteServerSettings(remotingVersion, true).RemoteServers = remoteServer;
-                    
-                    RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
                 }
+                RemotingSettingClientManagement.GetRemoteServerSettings(remotingVersion, true).RemoteServers = remoteServer;
+                    
+                RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
                 ReloadConnetorManager();
                 DisableControls(false);
             }
@@ -161,7 +161,7 @@ namespace Plugin.UI.RemoteSetup
             if (RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Count > 1)
             {
                 RemoteServerSettings deleteThisSetting = RemotingSettingClientManagement.GetRemoteServerSettings(
-                    (RemotingVersion)lastSelectedValue, true);
+                    (RemotingVersion)lastSelectedValue ?? new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General), true);
 
                 RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Remove(deleteThisSetting);
                 RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
@@ -219,7 +219,10 @@ namespace Plugin.UI.RemoteSetup
                             RemoteServerSettings foundRemoteServerSettings = RemotingSettingClientManagement.GetRemoteServerSettings(dependentBinPath, true);
 
                             if (foundRemoteServerSettings == null)
+                            {
                                 foundRemoteServerSettings = new RemoteServerSettings();
+                                RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Add(foundRemoteServerSettings);
+                            }
 
                             foundRemoteServerSettings.DependentBinPath = dependentBinPath;
                             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();

@@ -47,7 +47,8 @@ namespace Plugin.UI.RemotingSetup
 
             myOwnerPlugin = m_OwnerPlugin;
 
-            if (remotingVersion != null) selectedDependentBinPath = remotingVersion.Clone();
+            if (remotingVersion == null) remotingVersion = new RemotingSettings.RemotingVersion();
+            selectedDependentBinPath = remotingVersion.Clone();
             selectedClusterBackup = remotingVersion.Clone();
             UpdateSelectedItems();
             buNew.Enabled = true;
