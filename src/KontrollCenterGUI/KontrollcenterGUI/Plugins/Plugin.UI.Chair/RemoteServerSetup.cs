@@ -208,11 +208,11 @@ namespace Plugin.UI.RemoteSetup
         {
             if (!comboBoxDependentBinPath.Enabled)
             {
-                using (VersionSelector versionSeletor = new VersionSelector(ownerPlugin, (RemotingVersion)comboBoxDependentBinPath.SelectedItem))
+                using (VersionSelector versionSelector = new VersionSelector(ownerPlugin, (RemotingVersion)comboBoxDependentBinPath.SelectedItem))
                 {
-                    if (versionSeletor.ShowDialog() == DialogResult.OK)
+                    if (versionSelector.ShowDialog() == DialogResult.OK)
                     {
-                        RemotingVersion dependentBinPath = versionSeletor.GetSelectedDependentBinPath;
+                        RemotingVersion dependentBinPath = versionSelector.GetSelectedDependentBinPath;
 
                         if (dependentBinPath != null)
                         {
@@ -271,30 +271,30 @@ namespace Plugin.UI.RemoteSetup
 
         private RemotingVersion EditVersion()
         {
-            RemoteServerSettings airlockToEditVersion = RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Find(IsThisAirlock);
-            if (airlockToEditVersion != null)
+            RemoteServerSettings settingsToEditVersion = RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Find(IsSelectedCluster);
+            if (settingsToEditVersion != null)
             {
-                using (VersionSelector versionSeletor = new VersionSelector(ownerPlugin, airlockToEditVersion.DependentBinPath))
+                using (VersionSelector versionSelector = new VersionSelector(ownerPlugin, settingsToEditVersion.DependentBinPath))
                 {
-                    if (versionSeletor.ShowDialog() == DialogResult.OK)
+                    if (versionSelector.ShowDialog() == DialogResult.OK)
                     {
-                        RemotingVersion dependentBinPath = versionSeletor.GetSelectedDependentBinPath;
+                        RemotingVersion dependentBinPath = versionSelector.GetSelectedDependentBinPath;
 
                         if (dependentBinPath != null)
                         {
-                            if (versionSeletor.NewVersion)
+                            if (versionSelector.NewVersion)
                             {
-                                RemoteServerSettings newAirlock = RemoteServerSettings.CreateDefaultRemoteServerSettings();
-                                newAirlock.DependentBinPath = dependentBinPath;
-                                RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Add(newAirlock);
+                                RemoteServerSettings newSettings = RemoteServerSettings.CreateDefaultRemoteServerSettings();
+                                newSettings.DependentBinPath = dependentBinPath;
+                                RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Add(newSettings);
                             }
                             else
                             {
-                                airlockToEditVersion.DependentBinPath = dependentBinPath;
+                                settingsToEditVersion.DependentBinPath = dependentBinPath;
                             }
                             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
                         }
-                        return airlockToEditVersion.DependentBinPath;
+                        return settingsToEditVersion.DependentBinPath;
                     }
                     else
                     {
@@ -319,10 +319,10 @@ namespace Plugin.UI.RemoteSetup
             {
                 RemotingSettings.System lastAktivtSystem =
                         RemotingSettingClientManagement.AktivtSystem;
-                RemotingSettings.System enumObject =
+                RemotingSettings.System selectedSystem =
                     (RemotingSettings.System)Enum.Parse(typeof(RemotingSettings.System), comboBoxAktivtSystem.SelectedItem.ToString());
 
-                RemotingSettingClientManagement.SetAktivtSystem(enumObject, RemotingSettings.DelSystem.General);
+                RemotingSettingClientManagement.SetAktivtSystem(selectedSystem, RemotingSettings.DelSystem.General);
 
                 if (lastAktivtSystem != RemotingSettingClientManagement.AktivtSystem || starting || newVersion)
                 {
@@ -539,9 +539,9 @@ namespace Plugin.UI.RemoteSetup
 
         }
 
-        private bool IsThisAirlock(RemoteServerSettings remoteSetting)
+        private bool IsSelectedCluster(RemoteServerSettings remoteSetting)
         {
-            return remoteSetting.DependentBinPath.Equals((RemotingVersion)comboBoxDependentBinPath.SelectedItem);
+            return remoteSetting.DependentBinPath.Equals(comboBoxDependentBinPath.SelectedItem);
         }
     }
 }
