@@ -121,7 +121,7 @@ namespace Plugin.UI.RemotingSetup
             this.cbRevision.TabIndex = 3;
             this.cbRevision.Text = "Revision";
             this.cbRevision.UseVisualStyleBackColor = true;
-            this.cbRevision.CheckedChanged += new System.EventHandler(versionHasHanged);
+            this.cbRevision.CheckedChanged += new System.EventHandler(revisionHasChanged);
             // 
             // cbMinor
             // 

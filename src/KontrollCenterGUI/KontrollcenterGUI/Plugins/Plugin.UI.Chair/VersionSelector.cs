@@ -75,26 +75,26 @@ namespace Plugin.UI.RemotingSetup
         /// </returns>
         string ChooseFolder()
         {
-            FolderBrowserDialog objEESChoose = new FolderBrowserDialog();
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 
             foreach(string mypath in path)
                 if (Directory.Exists(mypath))
                 {
-                    objEESChoose.SelectedPath = mypath;
+                    folderBrowserDialog.SelectedPath = mypath;
                     break;
                 }
 
-            if (objEESChoose.ShowDialog() == DialogResult.OK)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                path = new string[] { objEESChoose.SelectedPath };
+                path = new string[] { folderBrowserDialog.SelectedPath };
                 // looking for known files
-                if (File.Exists(Path.Combine(objEESChoose.SelectedPath, AgdaClusterFile)))
+                if (File.Exists(Path.Combine(folderBrowserDialog.SelectedPath, AgdaClusterFile)))
                 {
-                    return CorrectFileAndGetVersion(Path.Combine(objEESChoose.SelectedPath, AgdaClusterFile));
+                    return CorrectFileAndGetVersion(Path.Combine(folderBrowserDialog.SelectedPath, AgdaClusterFile));
                 }
-                if (File.Exists(Path.Combine(objEESChoose.SelectedPath, AgdaServerFactoryFile)))
+                if (File.Exists(Path.Combine(folderBrowserDialog.SelectedPath, AgdaServerFactoryFile)))
                 {
-                    return CorrectFileAndGetVersion(Path.Combine(objEESChoose.SelectedPath, AgdaServerFactoryFile));
+                    return CorrectFileAndGetVersion(Path.Combine(folderBrowserDialog.SelectedPath, AgdaServerFactoryFile));
                 }
             }
             return null;
@@ -306,7 +306,7 @@ namespace Plugin.UI.RemotingSetup
         /// <summary>
         /// cbRevision's Event handler.
         /// </summary>
-        private void versionHasHanged(object sender, EventArgs e)
+        private void revisionHasChanged(object sender, EventArgs e)
         {
             selectedDependentBinPath.Version = Versiontext;
             tbVersion.Text=Versiontext;
@@ -343,7 +343,7 @@ namespace Plugin.UI.RemotingSetup
                 DialogResult = DialogResult.None;
                 return;
             }
-            #region coice
+            #region choice
             if (NewVersion)
             {
                 var clusters = RemotingSettingClientManagement.GetDependentBinPaths();
@@ -421,7 +421,7 @@ namespace Plugin.UI.RemotingSetup
             }
             try
             {
-                Regex reg = new Regex(regularExpressionToValidate);
+                new Regex(regularExpressionToValidate);
                 return true;
             }
             catch (Exception)
