@@ -98,13 +98,13 @@ namespace Plugin.UI.RemoteSetup
                 RemotingSettingClientManagement.GetRemoteServerSettings(remotingVersion, true).RemoteServers = remoteServer;
                     
                 RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
-                ReloadConnetorManager();
+                ReloadConnectionManager();
                 DisableControls(false);
             }
 
         }
 
-        private void ReloadConnetorManager()
+        private void ReloadConnectionManager()
         {
             AliasUI aliasUI = (AliasUI)ownerPlugin.Host.PluginServices.GetInstance(typeof(AliasUI));
             if (aliasUI != null)
@@ -169,7 +169,7 @@ namespace Plugin.UI.RemoteSetup
                 if (lastSelectedIndex != -1)
                     FillComboBoxDependentBinPath();
                 DisableControls(false);
-                ReloadConnetorManager();
+                ReloadConnectionManager();
             }
             else
             {
@@ -187,7 +187,7 @@ namespace Plugin.UI.RemoteSetup
                 comboBoxDependentBinPath.Enabled = !buttonActivateRemoting.Enabled;
                 DisableControls(false);
                 comboBoxAktivtSystem.Enabled = true;
-                ReloadConnetorManager();
+                ReloadConnectionManager();
             }
         }
 
@@ -239,7 +239,7 @@ namespace Plugin.UI.RemoteSetup
                     return;
                 FillComboBoxDependentBinPath();
                 comboBoxDependentBinPath.SelectedIndex = comboBoxDependentBinPath.Items.Count - 1;
-                ReloadConnetorManager();
+                ReloadConnectionManager();
             }
         }
 
@@ -332,7 +332,7 @@ namespace Plugin.UI.RemoteSetup
                         {
                             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.AppendDefaultRemoteServerSetting();
                             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
-                            ReloadConnetorManager();
+                            ReloadConnectionManager();
                         }
                         else
                         {
@@ -385,7 +385,7 @@ namespace Plugin.UI.RemoteSetup
             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.AppendDefaultRemoteServerSetting();
             RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
             ActivateClientRemoting(true);
-            ReloadConnetorManager();
+            ReloadConnectionManager();
         }
 
         // <summary>
