@@ -33,6 +33,14 @@ namespace Plugin.UI.RemoteSetup
         private bool starting = true;
 
         /// <summary>
+        /// Det allmänna klustret, som används när inget kluster är valt.
+        /// </summary>
+        private static RemotingVersion GeneralVersion
+        {
+            get { return new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General); }
+        }
+
+        /// <summary>
         /// Initialisierung der WindowsForm
         /// </summary>
         public RemoteServerSetup(Plugin.UI.RemotingSetup.Main OwnerPlugin)
@@ -90,7 +98,7 @@ namespace Plugin.UI.RemoteSetup
             Cydemex.CydemexPS.Server.Configuration.RemotingSettings.RemoteServer[] remoteServer = remoteServerEditor1.GetData();
             if (ValidateRemoteServer(remoteServer))
             {
-                RemotingVersion remotingVersion = new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General);
+                RemotingVersion remotingVersion = GeneralVersion;
                 if (comboBoxDependentBinPath.SelectedItem != null)
                 {
                     remotingVersion = (RemotingVersion)comboBoxDependentBinPath.SelectedItem;
@@ -161,7 +169,7 @@ namespace Plugin.UI.RemoteSetup
             if (RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Count > 1)
             {
                 RemoteServerSettings deleteThisSetting = RemotingSettingClientManagement.GetRemoteServerSettings(
-                    (RemotingVersion)lastSelectedValue ?? new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General), true);
+                    (RemotingVersion)lastSelectedValue ?? GeneralVersion, true);
 
                 RemotingSettingClientManagement.CurrentLoadedRemoteSettings.RemoteServerSettingsList.Remove(deleteThisSetting);
                 RemotingSettingClientManagement.CurrentLoadedRemoteSettings.Save();
@@ -348,7 +356,7 @@ namespace Plugin.UI.RemoteSetup
                     RemoteServerSettings generalRemoteSetting;
                     if (comboBoxDependentBinPath.SelectedIndex == -1)
                     {
-                        generalRemoteSetting = RemotingSettingClientManagement.GetRemoteServerSettings(new RemotingVersion("*", "*", "*", RemotingSettings.DelSystem.General), true);
+                        generalRemoteSetting = RemotingSettingClientManagement.GetRemoteServerSettings(GeneralVersion, true);
                         if (generalRemoteSetting != null)
                         {
                             remoteServerEditor1.SetData(generalRemoteSetting.RemoteServers);
